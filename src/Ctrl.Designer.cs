@@ -34,6 +34,22 @@ namespace FileRobot
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.Label = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // Label
+            // 
+            this.Label.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label.Name = "Label";
+            this.Label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Label.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Label_MouseDown);
+            this.Label.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Label_MouseMove);
+            this.Label.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Label_MouseUp);
+            // 
+            // Ctrl
+            // 
+            this.Controls.Add(this.Label);
+            this.ResumeLayout(false);
         }
 
         #endregion

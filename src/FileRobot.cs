@@ -66,6 +66,11 @@ namespace FileRobot
         public int Id { get { return _id; } set { _id = value; } }
 
         public static void Reset() { _count = 0; }
+
+        // The label fills the node, so its mouse events are the node's, at the same points.
+        private void Label_MouseDown(object sender, MouseEventArgs e) { OnMouseDown(e); }
+        private void Label_MouseMove(object sender, MouseEventArgs e) { OnMouseMove(e); }
+        private void Label_MouseUp(object sender, MouseEventArgs e) { OnMouseUp(e); }
         
     }
 
