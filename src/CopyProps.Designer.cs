@@ -70,7 +70,7 @@ namespace FileRobot
             // rbMove
             // 
             this.rbMove.AutoSize = true;
-            this.rbMove.Location = new System.Drawing.Point(100, 97);
+            this.rbMove.Location = new System.Drawing.Point(110, 97);
             this.rbMove.Name = "rbMove";
             this.rbMove.TabIndex = 5;
             this.rbMove.Text = "Move";

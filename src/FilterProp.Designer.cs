@@ -73,7 +73,7 @@ namespace FileRobot
             // rbName
             // 
             this.rbName.AutoSize = true;
-            this.rbName.Location = new System.Drawing.Point(100, 19);
+            this.rbName.Location = new System.Drawing.Point(110, 19);
             this.rbName.Name = "rbName";
             this.rbName.TabIndex = 1;
             this.rbName.Text = "Name";
@@ -91,7 +91,7 @@ namespace FileRobot
             // rbExt
             // 
             this.rbExt.AutoSize = true;
-            this.rbExt.Location = new System.Drawing.Point(100, 42);
+            this.rbExt.Location = new System.Drawing.Point(110, 42);
             this.rbExt.Name = "rbExt";
             this.rbExt.TabIndex = 3;
             this.rbExt.Text = "Extension";
@@ -109,7 +109,7 @@ namespace FileRobot
             // rbText
             // 
             this.rbText.AutoSize = true;
-            this.rbText.Location = new System.Drawing.Point(100, 65);
+            this.rbText.Location = new System.Drawing.Point(110, 65);
             this.rbText.Name = "rbText";
             this.rbText.TabIndex = 5;
             this.rbText.Text = "Text in file";
@@ -138,7 +138,7 @@ namespace FileRobot
             // rbExclude
             // 
             this.rbExclude.AutoSize = true;
-            this.rbExclude.Location = new System.Drawing.Point(100, 169);
+            this.rbExclude.Location = new System.Drawing.Point(110, 169);
             this.rbExclude.Name = "rbExclude";
             this.rbExclude.TabIndex = 4;
             this.rbExclude.Text = "Pass the rest";

@@ -61,7 +61,7 @@ namespace FileRobot
             // rbFolder
             // 
             this.rbFolder.AutoSize = true;
-            this.rbFolder.Location = new System.Drawing.Point(100, 19);
+            this.rbFolder.Location = new System.Drawing.Point(110, 19);
             this.rbFolder.Name = "rbFolder";
             this.rbFolder.TabIndex = 1;
             this.rbFolder.Text = "Folder";
@@ -110,7 +110,7 @@ namespace FileRobot
             // rbLines
             // 
             this.rbLines.AutoSize = true;
-            this.rbLines.Location = new System.Drawing.Point(100, 19);
+            this.rbLines.Location = new System.Drawing.Point(110, 19);
             this.rbLines.Name = "rbLines";
             this.rbLines.TabIndex = 1;
             this.rbLines.Text = "Lines";
