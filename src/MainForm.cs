@@ -73,7 +73,7 @@ namespace FileRobot
         /// <summary>
         /// Feeds parent's files to child. Each link is made once, and never from a node to itself.
         /// </summary>
-        internal void Link(Ctrl parent, Ctrl child)
+        private void Link(Ctrl parent, Ctrl child)
         {
             if (parent == child || parent.Childs.Contains(child)) return;
             parent.Childs.Add(child);
