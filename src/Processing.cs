@@ -173,8 +173,8 @@ namespace FileRobot
                 foreach (string fi in fils)
                 {
                     // In case-insensitive mode both the pattern part and the compared text are
-                    // lowered. The byText branch below still passes the raw part fi, because
-                    // SearchTex handles case through RegexOptions.
+                    // lowered. The byText branch below still passes the raw part fi and the file's
+                    // own path, because SearchTex handles case through RegexOptions.
                     string filst = ((FilterProp)child.Props).CaseSens ? fi : fi.ToLower();
                     string ii = ((FilterProp)child.Props).CaseSens ? fo.Original : fo.Original.ToLower();
                     string folder = ((FilterProp)child.Props).CaseSens ? fo.Info.Directory.Name : fo.Info.Directory.Name.ToLower();
@@ -205,9 +205,7 @@ namespace FileRobot
                     }
                     else if (((FilterProp)child.Props).byText)
                     {
-                        // In this branch ii is used as the path to open. In case-insensitive mode
-                        // that is the lowered full name.
-                        add = SearchTex(ii, fi, ((FilterProp)child.Props).CaseSens);
+                        add = SearchTex(fo.Original, fi, ((FilterProp)child.Props).CaseSens);
                     }
                     if (add) break;
                 }
@@ -270,6 +268,7 @@ namespace FileRobot
                         break;
                     }
                 }
+                bool copied = false;
                 while (true)
                 {
                     try
@@ -277,6 +276,7 @@ namespace FileRobot
                         // Over decides whether an existing target is overwritten. When it is
                         // false, an existing file raises the copy-error dialog.
                         File.Copy(fo.Original, npt, ((CopyProps)child.Props).Over);
+                        copied = true;
                     }
                     catch
                     {
@@ -286,9 +286,8 @@ namespace FileRobot
                     }
                     break;
                 }
-                // With Ignore chosen after a failed copy, the original is still deleted in move
-                // mode.
-                if (!((CopyProps)child.Props).Copy)
+                // In move mode only a file whose copy succeeded is deleted.
+                if (copied && !((CopyProps)child.Props).Copy)
                 {
                     while (true)
                     {
@@ -330,9 +329,9 @@ namespace FileRobot
                 }
                 else if (((CutProp)child.Props).kParent)
                 {
-                    // "\\" means the file sits at the root of the relative tree and there is no
-                    // parent to keep or drop. It is then reduced to just its name.
-                    if (Path.GetDirectoryName(fo.Destination) == "\\")
+                    // A lone separator means the file sits at the root of the relative tree and
+                    // there is no parent to keep or drop. It is then reduced to just its name.
+                    if (Path.GetDirectoryName(fo.Destination) == Path.DirectorySeparatorChar.ToString())
                     {
                         fos.Add(new FileObj(fo.Original, Path.GetFileName(fo.Destination), fo.Info));
                     }
@@ -351,7 +350,7 @@ namespace FileRobot
                 }
                 else if(((CutProp)child.Props).CutParent)
                 {
-                    if (Path.GetDirectoryName(fo.Destination) == "\\")
+                    if (Path.GetDirectoryName(fo.Destination) == Path.DirectorySeparatorChar.ToString())
                     {
                         fos.Add(new FileObj(fo.Original, Path.GetFileName(fo.Destination), fo.Info));
                     }
@@ -431,9 +430,9 @@ namespace FileRobot
                 string fn = Path.GetFileNameWithoutExtension(fo.Destination);
                 string ext = Path.GetExtension(fo.Destination);
                 string path = Path.GetDirectoryName(fo.Destination);
-                // A file at the relative root would otherwise become "\\\\name" once the separator
-                // is added below.
-                if (path == "\\") path = "";
+                // A file at the relative root would otherwise get a doubled separator once the
+                // separator is added below.
+                if (path == Path.DirectorySeparatorChar.ToString()) path = "";
                 if (ext.Length > 0 && ext[0] == '.') ext = ext.Substring(1);
                 if (((EditProps)child.Props).Replace.Length > 0)
                 {
@@ -462,9 +461,8 @@ namespace FileRobot
                     ext = newext;
                 }
 
-                // The dot is always added. A file with no extension and an empty Ext template ends
-                // up named "name.".
-                fos.Add(new FileObj(fo.Original, path + Path.DirectorySeparatorChar + fn + "." + ext, fo.Info));
+                // The dot goes only before a non-empty extension.
+                fos.Add(new FileObj(fo.Original, path + Path.DirectorySeparatorChar + fn + (ext.Length > 0 ? "." + ext : ""), fo.Info));
                 currIdx += idxStep;
             }
             if (child.Parents.Count > 1)
@@ -805,11 +803,9 @@ namespace FileRobot
                 }
                 if (abort) break;
             }
-            // Writes the last, partly filled page. The extra PAGE_START added here is still listed
-            // in pg, so one more page is written with its THUMBS text left in place.
+            // Writes the last, partly filled page, the one that pg already holds ahead.
             if (cols > 0 || rows > 0)
             {
-                pg.Add(PAGE_START);
                 row += "</tr>";
                 pg[pages] = pg[pages].Replace("THUMBS", row);
             }
