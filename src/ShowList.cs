@@ -21,8 +21,8 @@ namespace FileRobot
         private ColumnHeader columnHeader5;
         private ColumnHeader columnHeader6;
         /// <summary>
-        /// Index of the column that last carried a sort arrow; it starts at 0, so the first click
-        /// on the From column flips the direction and sorts it descending.
+        /// Index of the column that last carried a sort arrow; it starts at -1, so the first click
+        /// on any column sorts it ascending.
         /// </summary>
         private int lastcol;
         /// <summary>
@@ -180,7 +180,7 @@ namespace FileRobot
             // Windows Form Designer desteği için gerekli
             //
             InitializeComponent();
-            lastcol = 0;
+            lastcol = -1;
             sortasc = true;
         }
 
