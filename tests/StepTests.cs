@@ -33,6 +33,16 @@ namespace FileRobot.Tests
         }
 
         [Fact]
+        public void FilterSearchesTextInAPathWithCapitals()
+        {
+            Ctrl src = Source(Folder(Path.Combine("Sub", "a.txt"), "b.txt"));
+            File.WriteAllText(Path.Combine(((FolderProp)src.Props).Path, "Sub", "a.txt"), "Hello");
+            Ctrl filter = Step(1, new FilterProp { Filter = "hel+o", byText = true }, src);
+            Run(src, filter);
+            Assert.Equal(new[] { Sep + "Sub" + Sep + "a.txt" }, Names(filter));
+        }
+
+        [Fact]
         public void CopyKeepsTheTreeAndTheOriginals()
         {
             string dir = Folder("a.txt", Path.Combine("sub", "b.txt"));
@@ -74,6 +84,17 @@ namespace FileRobot.Tests
             Assert.Equal(new[] { "a.txt" }, Names(cut));
             Assert.Equal(new[] { "z" + Sep + "a.txt" }, Names(rep));
             Assert.Equal(new[] { Sep + "x" + Sep + "a.txt" }, Names(cutParent));
+        }
+
+        [Fact]
+        public void FilesAtTheRootKeepOneSeparator()
+        {
+            Ctrl src = Source(Folder("a.txt", "README"));
+            Ctrl parent = Step(4, new CutProp { kParent = true }, src);
+            Ctrl edit = Step(7, new EditProps { Ext = "" }, src);
+            Run(src, parent, edit);
+            Assert.Equal(new[] { "a.txt", "README" }, Names(parent));
+            Assert.Equal(new[] { Sep + "a.txt", Sep + "README" }, Names(edit));
         }
 
         [Fact]
@@ -192,6 +213,21 @@ namespace FileRobot.Tests
                 Assert.Single(lv.Items);
                 Assert.Equal(files[0].Destination, lv.Items[0].SubItems[1].Text);
                 Assert.NotNull(sl.Icon);
+            }
+        }
+
+        [Fact]
+        public void ShowListSortsAscendingAtTheFirstClick()
+        {
+            string dir = Folder("a.txt", "b.txt");
+            List<FileObj> files = Directory.GetFiles(dir).OrderByDescending(f => f).Select(f => new FileObj(f, f, new FileInfo(f))).ToList();
+            using (ShowList sl = new ShowList())
+            {
+                sl.View(files, 0);
+                sl.Show();
+                ListView lv = Field<ListView>(sl, "listView1");
+                Raise(lv, "OnColumnClick", new ColumnClickEventArgs(0));
+                Assert.Equal(files[1].Original, lv.Items[0].Text);
             }
         }
     }
