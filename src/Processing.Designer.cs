@@ -38,6 +38,7 @@ namespace FileRobot
             this.btPause.TabIndex = 1;
             this.btPause.Text = "Pause";
             this.btPause.UseVisualStyleBackColor = true;
+            this.btPause.Click += new System.EventHandler(this.btPause_Click);
             // 
             // btCancel
             // 

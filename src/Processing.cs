@@ -17,7 +17,18 @@ namespace FileRobot
         public Control.ControlCollection Ctrls { set { _ctrls = value; } }
         private Control.ControlCollection _ctrls;
         private bool _running;
-        private bool _stop;
+        private bool _stopped;
+        private volatile bool _paused;
+
+        /// <summary>
+        /// Polled by the steps between files. While the run is paused the poll waits here, until
+        /// Resume or Cancel.
+        /// </summary>
+        private bool _stop
+        {
+            get { while (_paused && !_stopped) Thread.Sleep(100); return _stopped; }
+            set { _stopped = value; }
+        }
 
         public Processing()
         {
@@ -1116,6 +1127,12 @@ namespace FileRobot
             // Only sets the flag. Steps poll _stop between files, so an in-progress copy or dialog
             // finishes first.
             _stop = true;
+        }
+
+        private void btPause_Click(object sender, EventArgs e)
+        {
+            _paused = !_paused;
+            btPause.Text = _paused ? "Resume" : "Pause";
         }
 
         private void Processing_Load(object sender, EventArgs e)
