@@ -78,6 +78,8 @@ namespace FileRobot
             // 
             // CopyProps
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.rbMove);
             this.Controls.Add(this.rbCopy);
             this.Controls.Add(this.cbOver);
