@@ -88,7 +88,8 @@ namespace FileRobot
                                 ct.Files = fos;
                                 Invoke((MethodInvoker)delegate
                                 {
-                                    ((FolderProp)ct.Props).Scanned = true;
+                                    // A scan cut short by Cancel is not kept as the folder's list.
+                                    ((FolderProp)ct.Props).Scanned = !_stopped;
                                 });
                             }
                             // Processed must be set before Process runs. A child that has this

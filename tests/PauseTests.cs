@@ -34,5 +34,27 @@ namespace FileRobot.Tests
             Assert.True(held);
             Assert.Equal(2, join.Files.Count);
         }
+
+        [Fact]
+        public void ACancelledScanIsScannedAgain()
+        {
+            Ctrl src = Source(Folder("a.txt", "b.txt"));
+            Panel canvas = new Panel();
+            canvas.Controls.Add(src);
+            using (Processing pr = new Processing { Ctrls = canvas.Controls })
+            using (Timer cancel = new Timer { Interval = 1000 })
+            {
+                // Paused before the scan starts, then cancelled while it holds at its first file.
+                pr.HandleCreated += (s, e) => Raise(Field<Button>(pr, "btPause"), "OnClick", EventArgs.Empty);
+                cancel.Tick += (s, e) =>
+                {
+                    cancel.Stop();
+                    Raise(Field<Button>(pr, "btCancel"), "OnClick", EventArgs.Empty);
+                };
+                cancel.Start();
+                pr.ShowDialog();
+            }
+            Assert.False(((FolderProp)src.Props).Scanned);
+        }
     }
 }
