@@ -43,9 +43,10 @@ namespace FileRobot
         private void Run()
         {
             _running = true;
-            // First pass resets every non-source step (ImageIdx other than 0). Their file lists
-            // are cleared and Processed is reset, so a second run does not append to the results
-            // of the first. Source folders keep their lists.
+            // First pass clears the file list of every non-source step (ImageIdx other than 0), so a
+            // second run does not append to the results of the first. Source folders keep their
+            // lists. Processed is reset on every node, sources included, so that no step counts a
+            // parent as done before this run has reached it.
             foreach (Control ctr in _ctrls)
             {
                 if (ctr is Ctrl)
@@ -54,8 +55,8 @@ namespace FileRobot
                     if (ct.ImageIdx != 0)
                     {
                         ct.Files.Clear();
-                        ct.Processed = false;
                     }
+                    ct.Processed = false;
                 }
             }
             // Second pass starts at each enabled source folder (ImageIdx 0) and pushes its files
@@ -132,6 +133,7 @@ namespace FileRobot
         /// </summary>
         private bool SearchTex(string fn, string txt, bool casesens)
         {
+            Regex reg = new Regex(txt, casesens ? RegexOptions.None : RegexOptions.IgnoreCase);
             StreamReader sr = null;
             try
             {
@@ -141,7 +143,6 @@ namespace FileRobot
             {
                 return false;
             }
-            Regex reg = new Regex(txt, casesens ? RegexOptions.None : RegexOptions.IgnoreCase);
             String line;
             Match mtc;
             while (!sr.EndOfStream)
@@ -437,6 +438,8 @@ namespace FileRobot
             int currIdx = ((EditProps)child.Props).IdxStart;
             int idxStep = ((EditProps)child.Props).IdxStep;
             int idxDigits = ((EditProps)child.Props).IdxDigits;
+            // With several parents the counter goes on after the files of the parents before.
+            if (child.Parents.Count > 1) currIdx += child.Files.Count * idxStep;
             foreach (FileObj fo in ctr.Files)
             {
                 string fn = Path.GetFileNameWithoutExtension(fo.Destination);
@@ -490,12 +493,15 @@ namespace FileRobot
         /// <summary>
         /// Writes all incoming files into one zip at Destination, with [D] replaced by the date.
         /// Each entry is named by the file's relative Destination. Any error, including a file that
-        /// cannot be read, ends the archive silently. The file list is passed on unchanged either
-        /// way.
+        /// cannot be read, ends the archive with a message. The file list is passed on unchanged
+        /// either way.
         /// </summary>
         private void Compress(Ctrl child, Ctrl ctr)
         {
             string dest = ((ZipProps)child.Props).Destination;
+            // With several parents this runs once for each of them and writes the archive anew, so
+            // it takes the files of the parents before as well.
+            List<FileObj> files = child.Parents.Count > 1 ? child.Files.Concat(ctr.Files).ToList() : ctr.Files;
             if (dest.Length > 0)
             {
                 try
@@ -508,11 +514,11 @@ namespace FileRobot
 
                         byte[] buffer = new byte[4096];
 
-                        for (int i = 0; i < ctr.Files.Count; i++)
+                        for (int i = 0; i < files.Count; i++)
                         {
                             if (_stop) break;
-                            FileObj fo = ctr.Files[i];
-                            double pg = (double)i / (double)ctr.Files.Count * 100;
+                            FileObj fo = files[i];
+                            double pg = (double)i / (double)files.Count * 100;
                             Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
 
                             ZipEntry entry = new ZipEntry(fo.Destination);
@@ -536,7 +542,10 @@ namespace FileRobot
                         s.Close();
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             if (child.Parents.Count > 1)
             {
@@ -555,6 +564,12 @@ namespace FileRobot
         private void Sort(Ctrl child, Ctrl ctr)
         {
             List<FileObj> fos = new List<FileObj>();
+            // With several parents the files of the parents before are sorted again with these.
+            if (child.Parents.Count > 1)
+            {
+                fos.AddRange(child.Files);
+                child.Files.Clear();
+            }
             foreach (FileObj fo in ctr.Files)
             {
                 fos.Add(fo);
@@ -603,6 +618,7 @@ namespace FileRobot
             // usage.
             Image thumbBmp = bmp.GetThumbnailImage(goodWidth, goodHeight, ThumbnailCallback, new IntPtr());
             thumbBmp.Save(fn);
+            thumbBmp.Dispose();
             bmp.Dispose();
         }
 
@@ -724,11 +740,14 @@ namespace FileRobot
             int tw_ = ((AlbumProps)child.Props).TWidth;
             int spacing = ((AlbumProps)child.Props).Spacing;
             bool abort = false;
-            for (int i = 0; i < ctr.Files.Count; i++)
+            // With several parents this runs once for each of them and writes the album anew, so
+            // it takes the files of the parents before as well.
+            List<FileObj> files = child.Parents.Count > 1 ? child.Files.Concat(ctr.Files).ToList() : ctr.Files;
+            for (int i = 0; i < files.Count; i++)
             {
                 if (_stop) break;
-                FileObj fo = ctr.Files[i];
-                double pg_ = (double)i / (double)ctr.Files.Count * 100;
+                FileObj fo = files[i];
+                double pg_ = (double)i / (double)files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg_; });
                 string npt = dir;
                 if (npt.EndsWith(Path.DirectorySeparatorChar + "")) npt += fo.Destination;
@@ -742,8 +761,8 @@ namespace FileRobot
                 // Prev and next links point to neighbouring files by name alone. This assumes all
                 // pages sit in the same folder, which is only true when Destination paths have no
                 // subfolders.
-                string prev = i > 0 ? Path.GetFileNameWithoutExtension(ctr.Files[i - 1].Destination) + ".html" : "#";
-                string next = i < ctr.Files.Count - 1 ? Path.GetFileNameWithoutExtension(ctr.Files[i + 1].Destination) + ".html" : "#";
+                string prev = i > 0 ? Path.GetFileNameWithoutExtension(files[i - 1].Destination) + ".html" : "#";
+                string next = i < files.Count - 1 ? Path.GetFileNameWithoutExtension(files[i + 1].Destination) + ".html" : "#";
 
                 if (!Directory.Exists(Path.GetDirectoryName(npt)))
                 {
@@ -770,6 +789,16 @@ namespace FileRobot
                         Bitmap bmp = new Bitmap(fo.Original);
 
                         MakeMeAGoodThumbnail(bmp, tw_, pict);
+                        // Overwrites any existing copy. The copy and the page come before the
+                        // thumbnail cell, so a Retry after a failure here adds the cell only once.
+                        File.Copy(fo.Original, npt, true);
+                        TextWriter tw2 = new StreamWriter(htm);
+                        string html = PIC_PAGE.Replace("PICTURE", "<a href=\"" + odest + "\"><img width=\"90%\"src=\"" + odest + "\"/></a>").Replace("ALBUM_TITLE", ((AlbumProps)child.Props).Title);
+                        html = html.Replace("LEFT", prev);
+                        html = html.Replace("RIGHT", next);
+                        html = html.Replace("PAGES", (i + 1) + "/" + files.Count);
+                        tw2.Write(html);
+                        tw2.Close();
                         // A full row wraps before this thumbnail is added, so a row holds at most
                         // Cols cells.
                         if (cols >= ((AlbumProps)child.Props).Cols)
@@ -793,17 +822,6 @@ namespace FileRobot
                         }
                         row += "<td><a href=\"" + htmln + "\"><img src=\"" + pictn + "\"/></a></td>\r\n";
                         cols++;
-                        // Overwrites any existing copy. Thumbnails and page are built before the
-                        // copy, so a failure here after a Retry can add the same thumbnail cell
-                        // twice.
-                        File.Copy(fo.Original, npt, true);
-                        TextWriter tw2 = new StreamWriter(htm);
-                        string html = PIC_PAGE.Replace("PICTURE", "<a href=\"" + odest + "\"><img width=\"90%\"src=\"" + odest + "\"/></a>").Replace("ALBUM_TITLE", ((AlbumProps)child.Props).Title);
-                        html = html.Replace("LEFT", prev);
-                        html = html.Replace("RIGHT", next);
-                        html = html.Replace("PAGES", (i + 1) + "/" + ctr.Files.Count);
-                        tw2.Write(html);
-                        tw2.Close();
                     }
                     catch
                     {
@@ -919,7 +937,7 @@ namespace FileRobot
                         {
                             child.Files = ctr.Files.ToList();
                         }
-                        GetStats(ctr.Files, child);
+                        GetStats(child.Files, child);
                         break;
                     case 7:  // EDIT NAME
                         EditName(child, ctr);

@@ -103,16 +103,24 @@ namespace FileRobot.Tests
             Ctrl one = Source(Folder("a.txt"));
             Ctrl two = Source(Folder("b.txt", "c.txt"));
             Ctrl join = Step(5, new ViewProps(null), one, two);
-            Run(one, two, join);
-            Assert.Equal("3", ((ViewProps)join.Props).Count);
-            Assert.Equal(3, join.Files.Count);
+            Ctrl three = Source(Folder("d.txt"));
+            Ctrl all = Step(5, new ViewProps(null), join, three);
+            // A second run starts with no step marked done, so each file reaches all once again.
+            for (int run = 0; run < 2; run++)
+            {
+                Run(one, two, join, three, all);
+                Assert.Equal("3", ((ViewProps)join.Props).Count);
+                Assert.Equal(3, join.Files.Count);
+                Assert.Equal(4, all.Files.Count);
+            }
         }
 
         static StatProps Statistics()
         {
-            Ctrl src = Source(Folder("a.txt", "bb.TXT", "c.log"));
+            Ctrl src = Source(Folder("a.txt", "bb.TXT"));
+            Ctrl more = Source(Folder("c.log"));
             StatProps sp = new StatProps();
-            Run(src, Step(6, sp, src));
+            Run(src, more, Step(6, sp, src, more));
             return sp;
         }
 
@@ -147,17 +155,19 @@ namespace FileRobot.Tests
         public void EditNameFillsTheMask()
         {
             Ctrl src = Source(Folder(Path.Combine("sub", "a-b.txt")));
-            Ctrl edit = Step(7, new EditProps { Replace = "-", Rwith = "_", Mask = "[N][C]", Ext = "[E].bak", IdxStart = 7, IdxDigits = 3 }, src);
-            Run(src, edit);
-            Assert.Equal(new[] { Sep + "sub" + Sep + "a_b007.txt.bak" }, Names(edit));
+            Ctrl more = Source(Folder("c.txt"));
+            Ctrl edit = Step(7, new EditProps { Replace = "-", Rwith = "_", Mask = "[N][C]", Ext = "[E].bak", IdxStart = 7, IdxDigits = 3 }, src, more);
+            Run(src, more, edit);
+            Assert.Equal(new[] { Sep + "c008.txt.bak", Sep + "sub" + Sep + "a_b007.txt.bak" }, Names(edit));
         }
 
         [Fact]
         public void ZipHoldsEveryFileUnderItsPath()
         {
             string zip = Path.Combine(Folder(), "[D].zip");
-            Ctrl src = Source(Folder("a.txt", Path.Combine("sub", "b.txt")));
-            Run(src, Step(9, new ZipProps { Destination = zip }, src));
+            Ctrl src = Source(Folder("a.txt"));
+            Ctrl more = Source(Folder(Path.Combine("sub", "b.txt")));
+            Run(src, more, Step(9, new ZipProps { Destination = zip }, src, more));
             string made = Directory.GetFiles(Path.GetDirectoryName(zip)).Single();
             Assert.Equal(System.DateTime.Now.ToString("yyyyMMdd") + ".zip", Path.GetFileName(made));
             using (ZipFile zf = new ZipFile(made))
@@ -172,11 +182,13 @@ namespace FileRobot.Tests
             string dir = Folder();
             File.WriteAllText(Path.Combine(dir, "b"), "bbb");
             File.WriteAllText(Path.Combine(dir, "a"), "a");
-            File.WriteAllText(Path.Combine(dir, "c"), "cc");
+            string dir2 = Folder();
+            File.WriteAllText(Path.Combine(dir2, "c"), "cc");
             Ctrl src = Source(dir);
-            Ctrl asc = Step(10, new SortProps(), src);
-            Ctrl desc = Step(10, new SortProps { Asc = false }, src);
-            Run(src, asc, desc);
+            Ctrl more = Source(dir2);
+            Ctrl asc = Step(10, new SortProps(), src, more);
+            Ctrl desc = Step(10, new SortProps { Asc = false }, src, more);
+            Run(src, more, asc, desc);
             Assert.Equal(new[] { "a", "c", "b" }, asc.Files.Select(f => f.Info.Name));
             Assert.Equal(new[] { "b", "c", "a" }, desc.Files.Select(f => f.Info.Name));
         }
@@ -185,13 +197,15 @@ namespace FileRobot.Tests
         public void AlbumWritesPagesThumbnailsAndPictures()
         {
             string dir = Folder();
+            string dir2 = Folder();
             for (int i = 0; i < 3; i++)
             {
-                using (Bitmap b = new Bitmap(40, 30)) b.Save(Path.Combine(dir, "p" + i + ".png"), ImageFormat.Png);
+                using (Bitmap b = new Bitmap(40, 30)) b.Save(Path.Combine(i < 2 ? dir : dir2, "p" + i + ".png"), ImageFormat.Png);
             }
             string dest = Folder();
             Ctrl src = Source(dir);
-            Run(src, Step(11, new AlbumProps { Destination = dest, Cols = 2, Rows = 1 }, src));
+            Ctrl more = Source(dir2);
+            Run(src, more, Step(11, new AlbumProps { Destination = dest, Cols = 2, Rows = 1 }, src, more));
             string[] made = Directory.GetFiles(dest).Select(Path.GetFileName).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "index.html", "p0.html", "p0.png", "p0_th.png", "p1.html", "p1.png", "p1_th.png",
                 "p2.html", "p2.png", "p2_th.png", "page1.html", "style.css" }, made);
