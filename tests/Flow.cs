@@ -49,10 +49,19 @@ namespace FileRobot.Tests
 
         public static void Run(params Ctrl[] nodes)
         {
+            Run(null, nodes);
+        }
+
+        /// <summary>
+        /// prepare, if given, gets the dialog before it is shown.
+        /// </summary>
+        public static void Run(Action<Processing> prepare, params Ctrl[] nodes)
+        {
             Panel canvas = new Panel();
             canvas.Controls.AddRange(nodes);
             using (Processing pr = new Processing { Ctrls = canvas.Controls })
             {
+                if (prepare != null) prepare(pr);
                 pr.ShowDialog();
             }
         }

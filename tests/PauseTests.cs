@@ -8,29 +8,43 @@ namespace FileRobot.Tests
 {
     public class PauseTests
     {
+        /// <summary>
+        /// Runs the nodes paused before the run starts, so it holds at its first file, and hands
+        /// the dialog to then a second later.
+        /// </summary>
+        static void RunPaused(Action<Processing> then, params Ctrl[] nodes)
+        {
+            using (Timer later = new Timer { Interval = 1000 })
+            {
+                Run(pr =>
+                {
+                    pr.HandleCreated += (s, e) => Click(pr, "btPause");
+                    later.Tick += (s, e) =>
+                    {
+                        later.Stop();
+                        then(pr);
+                    };
+                    later.Start();
+                }, nodes);
+            }
+        }
+
+        static void Click(Processing pr, string button)
+        {
+            Raise(Field<Button>(pr, button), "OnClick", EventArgs.Empty);
+        }
+
         [Fact]
         public void APausedRunHoldsUntilResume()
         {
             Ctrl src = Source(Folder("a.txt", "b.txt"));
             Ctrl join = Step(5, new ViewProps(null), src);
-            Panel canvas = new Panel();
-            canvas.Controls.AddRange(new Control[] { src, join });
             bool held = false;
-            using (Processing pr = new Processing { Ctrls = canvas.Controls })
-            using (Timer resume = new Timer { Interval = 1000 })
+            RunPaused(pr =>
             {
-                Button pause = Field<Button>(pr, "btPause");
-                // Paused before the run starts, so it holds at its first file.
-                pr.HandleCreated += (s, e) => Raise(pause, "OnClick", EventArgs.Empty);
-                resume.Tick += (s, e) =>
-                {
-                    resume.Stop();
-                    held = pr.Visible && pause.Text == "Resume" && join.Files.Count == 0;
-                    Raise(pause, "OnClick", EventArgs.Empty);
-                };
-                resume.Start();
-                pr.ShowDialog();
-            }
+                held = pr.Visible && Field<Button>(pr, "btPause").Text == "Resume" && join.Files.Count == 0;
+                Click(pr, "btPause");
+            }, src, join);
             Assert.True(held);
             Assert.Equal(2, join.Files.Count);
         }
@@ -39,21 +53,8 @@ namespace FileRobot.Tests
         public void ACancelledScanIsScannedAgain()
         {
             Ctrl src = Source(Folder("a.txt", "b.txt"));
-            Panel canvas = new Panel();
-            canvas.Controls.Add(src);
-            using (Processing pr = new Processing { Ctrls = canvas.Controls })
-            using (Timer cancel = new Timer { Interval = 1000 })
-            {
-                // Paused before the scan starts, then cancelled while it holds at its first file.
-                pr.HandleCreated += (s, e) => Raise(Field<Button>(pr, "btPause"), "OnClick", EventArgs.Empty);
-                cancel.Tick += (s, e) =>
-                {
-                    cancel.Stop();
-                    Raise(Field<Button>(pr, "btCancel"), "OnClick", EventArgs.Empty);
-                };
-                cancel.Start();
-                pr.ShowDialog();
-            }
+            // Cancelled while the paused scan holds at its first file.
+            RunPaused(pr => Click(pr, "btCancel"), src);
             Assert.False(((FolderProp)src.Props).Scanned);
         }
     }
