@@ -131,7 +131,7 @@ namespace FileRobot
         /// expression, not a plain substring. An unreadable file counts as no match. A pattern that
         /// is not a valid regex throws here, and Run's handler catches it.
         /// </summary>
-        private bool SearchTex(string fn, string txt, bool casesens)
+        private bool SearchText(string fn, string txt, bool casesens)
         {
             Regex reg = new Regex(txt, casesens ? RegexOptions.None : RegexOptions.IgnoreCase);
             StreamReader sr = null;
@@ -187,38 +187,38 @@ namespace FileRobot
                 {
                     // In case-insensitive mode both the pattern part and the compared text are
                     // lowered. The byText branch below still passes the raw part fi and the file's
-                    // own path, because SearchTex handles case through RegexOptions.
-                    string filst = ((FilterProp)child.Props).CaseSens ? fi : fi.ToLower();
-                    string ii = ((FilterProp)child.Props).CaseSens ? fo.Original : fo.Original.ToLower();
+                    // own path, because SearchText handles case through RegexOptions.
+                    string pattern = ((FilterProp)child.Props).CaseSens ? fi : fi.ToLower();
+                    string original = ((FilterProp)child.Props).CaseSens ? fo.Original : fo.Original.ToLower();
                     string folder = ((FilterProp)child.Props).CaseSens ? fo.Info.Directory.Name : fo.Info.Directory.Name.ToLower();
 
                     if (((FilterProp)child.Props).byFullName)
                     {
-                        if (ii.Contains(filst)) add = true;
+                        if (original.Contains(pattern)) add = true;
                     }
                     else if (((FilterProp)child.Props).byName)
                     {
-                        if (Path.GetFileNameWithoutExtension(ii).Contains(filst)) add = true;
+                        if (Path.GetFileNameWithoutExtension(original).Contains(pattern)) add = true;
                     }
                     else if (((FilterProp)child.Props).byPath)
                     {
-                        if (Path.GetDirectoryName(ii).Contains(filst)) add = true;
+                        if (Path.GetDirectoryName(original).Contains(pattern)) add = true;
                     }
                     else if (((FilterProp)child.Props).byExt)
                     {
-                        string ex = Path.GetExtension(ii);
+                        string ex = Path.GetExtension(original);
                         // Path.GetExtension returns ".txt"; the dot is stripped so that the
                         // pattern "txt" matches exactly.
                         if (ex.Length > 0 && ex[0] == '.') ex = ex.Substring(1);
-                        if (ex == filst) add = true;
+                        if (ex == pattern) add = true;
                     }
                     else if (((FilterProp)child.Props).byFolder)
                     {
-                        if (folder.Contains(filst)) add = true;
+                        if (folder.Contains(pattern)) add = true;
                     }
                     else if (((FilterProp)child.Props).byText)
                     {
-                        add = SearchTex(fo.Original, fi, ((FilterProp)child.Props).CaseSens);
+                        add = SearchText(fo.Original, fi, ((FilterProp)child.Props).CaseSens);
                     }
                     if (add) break;
                 }
@@ -737,7 +737,7 @@ namespace FileRobot
 
             string dir = ((AlbumProps)child.Props).Destination;
             TextWriter tw = null;
-            int tw_ = ((AlbumProps)child.Props).TWidth;
+            int thumbWidth = ((AlbumProps)child.Props).TWidth;
             int spacing = ((AlbumProps)child.Props).Spacing;
             bool abort = false;
             // With several parents this runs once for each of them and writes the album anew, so
@@ -747,8 +747,8 @@ namespace FileRobot
             {
                 if (_stop) break;
                 FileObj fo = files[i];
-                double pg_ = (double)i / (double)files.Count * 100;
-                Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg_; });
+                double progress = (double)i / (double)files.Count * 100;
+                Invoke((MethodInvoker)delegate { progressBar1.Value = (int)progress; });
                 string npt = dir;
                 if (npt.EndsWith(Path.DirectorySeparatorChar + "")) npt += fo.Destination;
                 else npt += Path.DirectorySeparatorChar + fo.Destination;
@@ -788,7 +788,7 @@ namespace FileRobot
                     {
                         Bitmap bmp = new Bitmap(fo.Original);
 
-                        MakeMeAGoodThumbnail(bmp, tw_, pict);
+                        MakeMeAGoodThumbnail(bmp, thumbWidth, pict);
                         // Overwrites any existing copy. The copy and the page come before the
                         // thumbnail cell, so a Retry after a failure here adds the cell only once.
                         File.Copy(fo.Original, npt, true);
