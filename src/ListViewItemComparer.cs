@@ -109,14 +109,14 @@ namespace FileRobot
             else if (xTag is long && yTag is long)
             {
                 // View stores sizes and file times as long, so those columns are ordered here.
-                long xInt = (long)xTag;
-                long yInt = (long)yTag;
+                long xLong = (long)xTag;
+                long yLong = (long)yTag;
  
-                if (xInt < yInt)
+                if (xLong < yLong)
                 {
                     return a;
                 }
-                else if (xInt > yInt)
+                else if (xLong > yLong)
                 {
                     return b;
                 }
@@ -127,13 +127,13 @@ namespace FileRobot
             }
             else if (xTag is double && yTag is double)
             {
-                double xInt = (double)xTag;
-                double yInt = (double)yTag;
-                if (xInt < yInt)
+                double xDouble = (double)xTag;
+                double yDouble = (double)yTag;
+                if (xDouble < yDouble)
                 {
                     return a;
                 }
-                else if (xInt > yInt)
+                else if (xDouble > yDouble)
                 {
                     return b;
                 }
