@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Collections.Generic;
 
 namespace FileRobot

@@ -1,4 +1,3 @@
-using FileRobot;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections;
@@ -178,7 +177,7 @@ namespace FileRobot
                 FileObj fo = ctr.Files[i];
                 // Progress is i out of Count, scaled to 0–100. With 4 files the bar shows 0, 25,
                 // 50 and 75, so it never reaches 100 inside the loop.
-                double pg = (double)i / (double)ctr.Files.Count * 100;
+                double pg = (double)i / ctr.Files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
                 bool add = false;
                 string fil = ((FilterProp)child.Props).Filter;
@@ -222,8 +221,8 @@ namespace FileRobot
                     }
                     if (add) break;
                 }
-                if (((FilterProp)child.Props).Include == true && add == true) fos.Add(fo);
-                else if (((FilterProp)child.Props).Include == false && add == false) fos.Add(fo);
+                if (((FilterProp)child.Props).Include && add) fos.Add(fo);
+                else if (!((FilterProp)child.Props).Include && !add) fos.Add(fo);
             }
             // A child with several parents collects the union of all parents' results. With one
             // parent its list is replaced with a copy. The same rule is repeated at the end of
@@ -253,7 +252,7 @@ namespace FileRobot
             {
                 if (_stop) return;
                 FileObj fo = ctr.Files[i];
-                double pg = (double)i / (double)ctr.Files.Count * 100;
+                double pg = (double)i / ctr.Files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
                 string npt = fp;
                 // Joins the destination root and the relative path without doubling the separator.
@@ -404,7 +403,7 @@ namespace FileRobot
             {
                 if (_stop) return;
                 FileObj fo = ctr.Files[i];
-                double pg = (double)i / (double)ctr.Files.Count * 100;
+                double pg = (double)i / ctr.Files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
                 while (true)
                 {
@@ -518,7 +517,7 @@ namespace FileRobot
                         {
                             if (_stop) break;
                             FileObj fo = files[i];
-                            double pg = (double)i / (double)files.Count * 100;
+                            double pg = (double)i / files.Count * 100;
                             Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
 
                             ZipEntry entry = new ZipEntry(fo.Destination);
@@ -747,7 +746,7 @@ namespace FileRobot
             {
                 if (_stop) break;
                 FileObj fo = files[i];
-                double progress = (double)i / (double)files.Count * 100;
+                double progress = (double)i / files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)progress; });
                 string npt = dir;
                 if (npt.EndsWith(Path.DirectorySeparatorChar + "")) npt += fo.Destination;
@@ -1021,7 +1020,7 @@ namespace FileRobot
             {
                 if (_stop) break;
                 FileObj fo = files[i];
-                double pg = (double)i / (double)files.Count * 100;
+                double pg = (double)i / files.Count * 100;
                 Invoke((MethodInvoker)delegate { progressBar1.Value = (int)pg; });
 
                 string key = "";
@@ -1070,7 +1069,7 @@ namespace FileRobot
             Invoke((MethodInvoker)delegate
             {
                 ((StatProps)ctrl.Props).FileCount = files.Count.ToString();
-                ((StatProps)ctrl.Props).TotalSize = FormatNumber(fs).ToString();
+                ((StatProps)ctrl.Props).TotalSize = FormatNumber(fs);
                 ListView lv = ((StatProps)ctrl.Props).StatList;
                 lv.Items.Clear();
                 foreach (DictionaryEntry de in ext)
