@@ -1064,8 +1064,8 @@ namespace FileRobot
                 }
                 fs += fo.Info.Length;
             }
-            // Fills the result list on the UI thread. Tags keep the raw numbers, presumably for
-            // numeric sorting of the columns.
+            // Fills the result list on the UI thread. Tags keep the raw numbers, so a click on a
+            // column sorts it by value.
             Invoke((MethodInvoker)delegate
             {
                 ((StatProps)ctrl.Props).FileCount = files.Count.ToString();
