@@ -1012,7 +1012,7 @@ namespace FileRobot
         /// </summary>
         private void GetStats(List<FileObj> files, Ctrl ctrl)
         {
-            Hashtable ext = new Hashtable();
+            Hashtable groups = new Hashtable();
             long fs = 0;
             bool cs = ((StatProps)ctrl.Props).CaseSensitive;
 
@@ -1039,27 +1039,27 @@ namespace FileRobot
 
                 // Each value is a long[2]: index 0 holds the file count and index 1 holds the size
                 // or line total.
-                if (ext.ContainsKey(key))
+                if (groups.ContainsKey(key))
                 {
-                    ((long[])ext[key])[0]++;
+                    ((long[])groups[key])[0]++;
                     if (((StatProps)ctrl.Props).typeLength)
                     {
-                        ((long[])ext[key])[1] += fo.Info.Length;
+                        ((long[])groups[key])[1] += fo.Info.Length;
                     }
                     else
                     {
-                        ((long[])ext[key])[1] += GetLines(fo.Original);
+                        ((long[])groups[key])[1] += GetLines(fo.Original);
                     }
                 }
                 else
                 {
                     if (((StatProps)ctrl.Props).typeLength)
                     {
-                        ext[key] = new long[] { 1, fo.Info.Length };
+                        groups[key] = new long[] { 1, fo.Info.Length };
                     }
                     else
                     {
-                        ext[key] = new long[] { 1, GetLines(fo.Original) };
+                        groups[key] = new long[] { 1, GetLines(fo.Original) };
                     }
                 }
                 fs += fo.Info.Length;
@@ -1072,7 +1072,7 @@ namespace FileRobot
                 ((StatProps)ctrl.Props).TotalSize = FormatNumber(fs);
                 ListView lv = ((StatProps)ctrl.Props).StatList;
                 lv.Items.Clear();
-                foreach (DictionaryEntry de in ext)
+                foreach (DictionaryEntry de in groups)
                 {
                     ListViewItem li = new ListViewItem(de.Key.ToString());
                     li.Tag = de.Key;
