@@ -79,9 +79,9 @@ namespace FileRobot
         public string Destination;
         public FileInfo Info;
 
-        public FileObj(string o, string dst, FileInfo info)
+        public FileObj(string original, string dst, FileInfo info)
         {
-            this.Original = o;this.Destination = dst; this.Info = info;
+            this.Original = original;this.Destination = dst; this.Info = info;
         }
     }
 
